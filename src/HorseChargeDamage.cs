@@ -1,6 +1,5 @@
 using HarmonyLib;
 using TaleWorlds.Core;
-using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade;
 
 namespace zBetterHorseCharges

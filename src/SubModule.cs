@@ -4,7 +4,6 @@ using HarmonyLib;
 using ModLib;
 using TaleWorlds.CampaignSystem;
 using TaleWorlds.Core;
-using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade;
 
 
