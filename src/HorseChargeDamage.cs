@@ -8,7 +8,7 @@ namespace zBetterHorseCharges
     /// Harmony postfix on the sandbox stat model, so it runs after the game has set horse stats and
     /// overwrites only the charge damage.
     /// </summary>
-    [HarmonyLib.HarmonyPatch(typeof(SandBox.SandboxAgentStatCalculateModel))]
+    [HarmonyPatch(typeof(SandBox.SandboxAgentStatCalculateModel))]
     class HorseChargeDamage
     {
         [HarmonyPostfix]
